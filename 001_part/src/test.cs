@@ -1,0 +1,17 @@
+using UnityEngine;
+
+/// <summary>
+/// Empty behaviour; attaching it changes nothing.
+/// </summary>
+public class test : MonoBehaviour {
+	
+	// Use this for initialization
+	void Start () {
+		
+	}
+	
+	// Update is called once per frame
+	void Update () {
+		
+	}
+}
