@@ -72,8 +72,7 @@ public class M_Agent_Regular : MonoBehaviour
 		// A call to the this function can be done to make the player take damage.
 		public void TakeDamage(O_DamageObj damageObj)
 		{
-			// Damage is added, so a damage object must carry a negative value to lower health.
-			healthPoints += damageObj.damageInfo.damage;
+			healthPoints -= damageObj.damageInfo.damage;
 			FPS_Events.ChangePlayerHealth(healthPoints);	// Send a message to the GUIManager that the players health value has changed.
 		}
 	}
@@ -108,6 +107,8 @@ public class M_Agent_Regular : MonoBehaviour
 		// subscriber got.
 		if(currentMotor == null)
 			FPS_Events.ChangeCharacterMotor(motor);
+		else
+			currentMotor.UpdateMotor();
 	}
 	
 	
