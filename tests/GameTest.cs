@@ -21,6 +21,14 @@ public abstract class GameTest : IDisposable
 		scene = new Scene();
 	}
 
+	// Starts the scene with that much saved gold, past the shop's first run.
+	protected void StartWithGold(int money)
+	{
+		PlayerPrefs.SetInt("already", 1);
+		PlayerPrefs.SetInt("money", money);
+		scene.Frame();
+	}
+
 	// The game starts again and reads its saved values back from the file.
 	protected void Restart()
 	{

@@ -5,9 +5,7 @@ public class OldShopTests : GameTest
 {
 	shopcontrol Start(int money)
 	{
-		PlayerPrefs.SetInt("already", 1);	// past the newer shop's first run
-		PlayerPrefs.SetInt("money", money);
-		scene.Frame();
+		StartWithGold(money);
 		return scene.oldshop;
 	}
 

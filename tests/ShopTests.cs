@@ -6,9 +6,7 @@ public class ShopTests : GameTest
 {
 	shopcontrol1 Start(int money)
 	{
-		PlayerPrefs.SetInt("already", 1);
-		PlayerPrefs.SetInt("money", money);
-		scene.Frame();
+		StartWithGold(money);
 		return scene.shop;
 	}
 
