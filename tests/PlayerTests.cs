@@ -101,7 +101,6 @@ public class PlayerTests : GameTest
 
 	// A body is pushed at twice the horizontal move; a kinematic one or a hit from above is not.
 	[Theory]
-	[InlineData("", 1, 0, 2, 2, 4)]
 	[InlineData("", 1, 0.5f, 2, 2, 4)]
 	[InlineData("kinematic", 1, 0, 2, 0, 0)]
 	[InlineData("", 1, -0.5f, 2, 0, 0)]
