@@ -213,7 +213,7 @@ namespace UnityEngine
 		public static float Min(float a, float b) => Math.Min(a, b);
 	}
 
-#pragma warning disable CS0660, CS0661	// equality as the engine's: close enough counts, no hashing
+#pragma warning disable CS0660, CS0661	// vectors are compared with ==, never hashed
 	public struct Vector2
 	{
 		public float x, y;
