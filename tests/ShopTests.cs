@@ -160,7 +160,11 @@ public class ShopTests : GameTest
 		PlayerPrefs.SetInt("w9", 1);
 		PlayerPrefs.SetInt("energy", 3);
 		PlayerPrefs.SetInt("openall", 1);
-		Start(500).resetEqmt();
+		shopcontrol1 shop = Start(500);
+		shop.resetEqmt();
+		Assert.Equal(0, shop.weapon9);
+		Assert.Equal(0, shop.playerE);
+		Assert.Equal(0, shop.stageKey);
 		Restart();
 		Assert.Equal(0, scene.shop.weapon9);
 		Assert.Equal(0, scene.shop.playerE);

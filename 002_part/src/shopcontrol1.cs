@@ -254,12 +254,12 @@ public class shopcontrol1 : MonoBehaviour {
 				
 				if(list.SelectedItem.Index == 7){
 				table27.transform.position = new Vector3(7000f, 1f, -7f);
-				exIndex = 0;
+				exIndex = 7;
 				}
 				
 				if(list.SelectedItem.Index == 15){
 				table28.transform.position = new Vector3(7000f, 1f, -7f);	
-				exIndex = 0;
+				exIndex = 15;
 				}
 				
 				if(list.SelectedItem.Index == 0){
@@ -299,82 +299,82 @@ public class shopcontrol1 : MonoBehaviour {
 				
 				if(list.SelectedItem.Index == 8){
 				table7.transform.position = new Vector3(7000f, 1f, -7f);
-				exIndex = 7;	
+				exIndex = 8;	
 				}
 				
 				if(list.SelectedItem.Index == 9){
 				table8.transform.position = new Vector3(7000f, 1f, -7f);
-				exIndex = 8;	
+				exIndex = 9;	
 				}
 				
 				if(list.SelectedItem.Index == 10){
 				table9.transform.position = new Vector3(7000f, 1f, -7f);
-				exIndex = 9;	
+				exIndex = 10;	
 				}
 				
 				if(list.SelectedItem.Index == 11){
 				table10.transform.position = new Vector3(7000f, 1f, -7f);
-				exIndex = 10;	
+				exIndex = 11;	
 				}
 				
 				if(list.SelectedItem.Index == 12){
 				table11.transform.position = new Vector3(7000f, 1f, -7f);
-				exIndex = 11;	
+				exIndex = 12;	
 				}
 				
 				if(list.SelectedItem.Index == 13){
 				table12.transform.position = new Vector3(7000f, 1f, -7f);
-				exIndex = 12;	
+				exIndex = 13;	
 				}
 				
 				if(list.SelectedItem.Index == 14){
 				table13.transform.position = new Vector3(7000f, 1f, -7f);
-				exIndex = 13;	
+				exIndex = 14;	
 				}
 				
 				if(list.SelectedItem.Index == 16){
 				table14.transform.position = new Vector3(7000f, 1f, -7f);
-				exIndex = 14;	
+				exIndex = 16;	
 				}
 				
 				if(list.SelectedItem.Index == 17){
 				table15.transform.position = new Vector3(7000f, 1f, -7f);
-				exIndex = 15;	
+				exIndex = 17;	
 				}
 				
 				if(list.SelectedItem.Index == 18){
 				table16.transform.position = new Vector3(7000f, 1f, -7f);
-				exIndex = 16;	
+				exIndex = 18;	
 				}
 				
 				if(list.SelectedItem.Index == 19){
 				table17.transform.position = new Vector3(7000f, 1f, -7f);
-				exIndex = 17;	
+				exIndex = 19;	
 				}
 				
 				if(list.SelectedItem.Index == 20){
 				table18.transform.position = new Vector3(7000f, 1f, -7f);
-				exIndex = 18;	
+				exIndex = 20;	
 				}
 				
 				if(list.SelectedItem.Index == 21){
 				table19.transform.position = new Vector3(7000f, 1f, -7f);
-				exIndex = 19;	
+				exIndex = 21;	
 				}
 				
 				if(list.SelectedItem.Index == 22){
 				table20.transform.position = new Vector3(7000f, 1f, -7f);
-				exIndex = 20;	
+				exIndex = 22;	
 				}
 				
 				if(list.SelectedItem.Index == 23){
 				table21.transform.position = new Vector3(7000f, 1f, -7f);
-				exIndex = 21;	
+				exIndex = 23;	
 				}
 				
 				if(list.SelectedItem.Index == 24){
 				table22.transform.position = new Vector3(7000f, 1f, -7f);
-				exIndex = 22;	
+				exIndex = 24;	
 				}
 				
 				
@@ -1421,6 +1421,8 @@ public class shopcontrol1 : MonoBehaviour {
 	}
 	
 	public void resetEqmt(){
+		PreviewLabs.PlayerPrefs.SetInt("w0", 0);
+		
 		PreviewLabs.PlayerPrefs.SetInt("w1", 0);
 					
 		PreviewLabs.PlayerPrefs.SetInt("w2", 0);
@@ -1446,6 +1448,20 @@ public class shopcontrol1 : MonoBehaviour {
 		PreviewLabs.PlayerPrefs.SetInt("openall", 0);
 	
 		PreviewLabs.PlayerPrefs.Flush();
+		
+		//the open shop reads these, not the saved values
+		weapon0 = 0;
+		weapon1 = 0;
+		weapon2 = 0;
+		weapon3 = 0;
+		weapon4 = 0;
+		weapon5 = 0;
+		weapon6 = 0;
+		weapon7 = 0;
+		weapon8 = 0;
+		weapon9 = 0;
+		playerE = 0;
+		stageKey = 0;
 	}	
 	
 }
