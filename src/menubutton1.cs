@@ -36,11 +36,11 @@ public class menubutton1 : MonoBehaviour {
 		twitter.AddInputDelegate(InputTwit);
 		button1.AddInputDelegate(Inputcheck1);
 		button2.AddInputDelegate(Inputcheck2);
-		quitBtn.AddInputDelegate(Inputcheck3);
-		yesBtn.AddInputDelegate(Inputcheck4);
-		noBtn.AddInputDelegate(Inputcheck5);
-		soundBtn.AddInputDelegate(Inputcheck6);
-		checkBtn.AddInputDelegate(Inputcheck7);
+		quitBtn.AddInputDelegate(InputQuitBtn);
+		yesBtn.AddInputDelegate(InputYesBtn);
+		noBtn.AddInputDelegate(InputNoBtn);
+		soundBtn.AddInputDelegate(InputSoundBtn);
+		checkBtn.AddInputDelegate(InputCheckBtn);
 		
 		toggleBtn1.AddInputDelegate(ToggleDelegate1);
 		toggleBtn2.AddInputDelegate(ToggleDelegate2);
@@ -112,7 +112,7 @@ public class menubutton1 : MonoBehaviour {
 			
 		}
 	}
-	void Inputcheck3(ref POINTER_INFO ptr) {
+	void InputQuitBtn(ref POINTER_INFO ptr) {
 		
 		if(ptr.evt == POINTER_INFO.INPUT_EVENT.TAP)
 		{
@@ -122,7 +122,7 @@ public class menubutton1 : MonoBehaviour {
 			scScript.s2Source.Play();
 		}
 	}
-	void Inputcheck4(ref POINTER_INFO ptr) {// yes btn
+	void InputYesBtn(ref POINTER_INFO ptr) {// yes btn
 		
 		if(ptr.evt == POINTER_INFO.INPUT_EVENT.TAP)
 		{
@@ -131,7 +131,7 @@ public class menubutton1 : MonoBehaviour {
 			Application.Quit();
 		}
 	}
-	void Inputcheck5(ref POINTER_INFO ptr) {// no btn
+	void InputNoBtn(ref POINTER_INFO ptr) {// no btn
 		
 		if(ptr.evt == POINTER_INFO.INPUT_EVENT.TAP)
 		{
@@ -141,7 +141,7 @@ public class menubutton1 : MonoBehaviour {
 		}
 		
 	}
-	void Inputcheck6(ref POINTER_INFO ptr) {//setting 창 표시
+	void InputSoundBtn(ref POINTER_INFO ptr) {//setting 창 표시
 		
 		if(ptr.evt == POINTER_INFO.INPUT_EVENT.TAP)
 		{
@@ -153,7 +153,7 @@ public class menubutton1 : MonoBehaviour {
 			
 		}
 	}
-	void Inputcheck7(ref POINTER_INFO ptr) { //setting 창  닫기
+	void InputCheckBtn(ref POINTER_INFO ptr) { //setting 창  닫기
 		
 		if(ptr.evt == POINTER_INFO.INPUT_EVENT.TAP)
 		{
